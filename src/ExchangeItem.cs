@@ -1,0 +1,6 @@
+public class ExchangeItem
+{
+	public string name;
+	public string type;
+	public int price;
+}

@@ -1,0 +1,21 @@
+public interface IBadgeService   
+{
+    int GetBadgeLevel();
+    void SetBadgeLevel(int detal);
+    float GetBadgeRequiredScoreMultiple(int badgeLevel);
+    float GetBadgeScoreMultiple(int badgeLevel);
+    string GetRewardDescription(int badgeLevel);
+    string GetBadgeChallangeName(int badgeLevel);
+    string GetNextBadgeName(int badgeLevel);
+    int GetLastActiveBadgeTaskId();
+    void SetLastActiveBadgeTaskId(int id);
+    bool JudgeCompleteBadgeTask();
+    void SetCompleteBadgeTask( bool boolean);
+    bool GetCanDoBadgeChallange();
+    void SetCanDoBadgeChallange(bool boolean);
+    bool GetNoticeBadgeChallange();
+    void SetNoticeBadgeChallange(bool boolean);
+    void UpdateBadgeLock();
+    void UpdateToNextBadge();
+    void GetBadgeChallangeReward();
+}

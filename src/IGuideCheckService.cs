@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGuideCheckService {
+    bool GuideCheckIsTrue(GameObject obj);
+}

@@ -1,0 +1,8 @@
+using System.Collections;
+using UnityEngine;
+
+
+public class NavigationStatus{
+	public NavigationStep navigationStep;
+	public Hashtable data;
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class TaskPanelClose : MonoBehaviour {
+
+  void Start() {
+
+  }
+  void Update() {
+
+  }
+  private void OnClick() {
+  }
+}

@@ -1,0 +1,6 @@
+using System;
+
+public class TeamMember : Serializable {
+	public int characterId;
+	public int topStar;
+}
