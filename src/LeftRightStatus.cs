@@ -1,0 +1,6 @@
+public enum LeftRightStatus
+{
+	LEFT,
+	MIDDLE,
+	RIGHT
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class PoolObjectBehavior : MonoBehaviour
+{
+	public virtual void Reset(Transform bornTransform, Transform localTransform)
+	{
+	}
+}

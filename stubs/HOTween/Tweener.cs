@@ -1,0 +1,36 @@
+// Stand-in for the HOTween tween library's Tweener: one tween of a target; with no frames to play
+// it over, it sets the end values at once.
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace Holoville.HOTween
+{
+	public class Tweener
+	{
+		private object target;
+
+		private TweenParms parms;
+
+		internal Tweener(object target, TweenParms parms)
+		{
+			this.target = target;
+			this.parms = parms;
+		}
+
+		internal void Complete()
+		{
+			foreach (KeyValuePair<string, object> prop in parms.props)
+			{
+				PropertyInfo property = target.GetType().GetProperty(prop.Key);
+				if (property != null)
+				{
+					property.SetValue(target, prop.Value);
+				}
+				else
+				{
+					target.GetType().GetField(prop.Key).SetValue(target, prop.Value);
+				}
+			}
+		}
+	}
+}

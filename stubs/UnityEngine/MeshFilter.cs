@@ -1,0 +1,14 @@
+// Stand-in for the Unity engine's MeshFilter (engine not rebuilt): the mesh an object shows.
+namespace UnityEngine
+{
+	public class MeshFilter : Component
+	{
+		public Mesh sharedMesh;
+
+		public Mesh mesh
+		{
+			get { return sharedMesh; }
+			set { sharedMesh = value; }
+		}
+	}
+}

@@ -1,0 +1,28 @@
+// Stand-in for the Unity engine's Random (engine not rebuilt). An int range leaves out its upper
+// bound; a range given high to low gives a value above the high bound and up to the low one.
+namespace UnityEngine
+{
+	public static class Random
+	{
+		private static System.Random generator = new System.Random();
+
+		public static float value
+		{
+			get { return (float)generator.NextDouble(); }
+		}
+
+		public static int Range(int min, int max)
+		{
+			if (min <= max)
+			{
+				return min == max ? min : generator.Next(min, max);
+			}
+			return (int)(min - (long)(generator.NextDouble() * ((long)min - max)));
+		}
+
+		public static float Range(float min, float max)
+		{
+			return min + value * (max - min);
+		}
+	}
+}
