@@ -25,9 +25,9 @@ public class GivePrizeTest : MonoBehaviour
 		TestGiveLifeRealySuccese ();
 		TestGiveScoreUpSuccese ();
 
-		TestFirstWordIsC ("c000");
+		TestFirstWordIsC ("c102");
 		TestFirstWordIsBFirstSuccese ("b000");
-		TestFirstWordIsPFirstSuccese("p001");
+		TestFirstWordIsPFirstSuccese("p100");
 	}
 
 	private void TestGiveCoinSuccese ()

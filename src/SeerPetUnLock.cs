@@ -144,7 +144,7 @@ public class SeerPetUnLock : MonoBehaviour
 				FlurryAgent.logEvent ("UNLOACK_YANHUOHOU", null, false);
 			}
 		}
-		else if(payType==PayItemType.SEERDOU10000)
+		else if(payType==PayItemType.SEERDOU4000)
 		{		
 			FlurryAgent.logEvent ("PAY_FOR_4000_SEER_DOU", null, false);
 		
@@ -201,7 +201,7 @@ public class SeerPetUnLock : MonoBehaviour
 		// any type.
 		PayItemType payType=(PayItemType)System.Enum.Parse( typeof(PayItemType),notif.data["PayItemType"].ToString());
 		if(payType==PayItemType.UNLOCKQQ||payType==PayItemType.UNLOCKZR||payType==PayItemType.UNLOCKKS
-			||payType==PayItemType.UNLODKLY||payType==PayItemType.SEERDOU25000||payType==PayItemType.SEERDOU10000||payType==PayItemType.SEERDOU60000)
+			||payType==PayItemType.UNLODKLY||payType==PayItemType.SEERDOU25000||payType==PayItemType.SEERDOU4000||payType==PayItemType.SEERDOU60000)
 		{
 			//speak the fail word
 		    ConmonPop.passShowSimpleMessage(this, transform.position, "支付失败", false);
@@ -220,7 +220,7 @@ public class SeerPetUnLock : MonoBehaviour
 		}
 		PayItemType payType=(PayItemType)System.Enum.Parse( typeof(PayItemType),notif.data["PayItemType"].ToString());
 		if(payType==PayItemType.UNLOCKQQ||payType==PayItemType.UNLOCKZR||payType==PayItemType.UNLOCKKS||
-		   payType==PayItemType.UNLODKLY||payType==PayItemType.SEERDOU25000||payType==PayItemType.SEERDOU10000||payType==PayItemType.SEERDOU60000)
+		   payType==PayItemType.UNLODKLY||payType==PayItemType.SEERDOU25000||payType==PayItemType.SEERDOU4000||payType==PayItemType.SEERDOU60000)
 		{
 			//speak the cancle word
 			ConmonPop.passShowSimpleMessage(this, transform.position, "支付取消", false);

@@ -12,6 +12,7 @@ public class TimeServiceTest : MonoBehaviour
 	void Start ()
 	{
 		print("存储3次抽卡");
+		StartCoroutine(TimeService());
 	}	
 	// Update is called once per frame
 	void Update ()

@@ -9,11 +9,11 @@ public class choukatest : MonoBehaviour {
 		{
 			temp[i] = 0;
 		}
-		// Tallies 10000 draws by id; any id outside 0 to 19 throws on the index.
+		// Tallies 10000 draws by id, pets 100 to 104 at 0 to 4.
 		for(int i=0;i<10000;i++)
 		{
 			int petIndex = ( ServiceFactory.SharedFactory.GetPetDataService().BuyPetSet(false) ).id;
-			temp[petIndex]++;
+			temp[petIndex-100]++;
 		}
 		for(int i=0;i<temp.Length;i++)
 		{

@@ -1,0 +1,6 @@
+public class PlayerUpgradeLevelInfo
+{
+	public int levelCost;
+	public int levelType;
+	public int levelAddtion;
+}

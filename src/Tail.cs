@@ -1,0 +1,7 @@
+public class Tail
+{
+	public int id;
+	public string name;
+	public bool isBought;
+	public int level;
+}
