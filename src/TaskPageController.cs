@@ -23,7 +23,7 @@ public class TaskPageController : MonoBehaviour {
 	public void GetMainTaskReward () {
 		ITaskService taskService = ServiceFactory.SharedFactory.GetTaskService();
 		Task task = taskService.GetMainTasks();
-		if (taskService.GetTaskIsComplete(task.id)) {
+		if (task != null && taskService.GetTaskIsComplete(task.id)) {
 			ServiceFactory.SharedFactory.GetRewardService().CollectReward(task.rewards[0].rewardType, task.rewards[0].rewardCount);
 			taskService.SetMainTasksStep(taskService.GetMainTasksStep() + 1);
 		}
