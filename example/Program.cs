@@ -55,7 +55,7 @@ public static class Program
 	/// The runner: a root over "Player", whose children are 0 PlayerNoumenon (the collider the
 	/// triggers see), 1 Shadow, 2 Fx and 3 Model, then its scripts, the sounds, and Start.
 	/// </summary>
-	static Player BuildRunner()
+	public static Player BuildRunner()
 	{
 		GameObject root = new GameObject("Runner");
 		GameObject go = Child(root, "Player");

@@ -25,46 +25,13 @@ public class Ear : MonoBehaviour
 
 public class RunnerTests
 {
-	/// <summary>
-	/// The runner as a scene holds it: a root (sounds) over "Player" with children 0 PlayerNoumenon
-	/// (the collider triggers see), 1 Shadow, 2 Fx, 3 Model, then Player, InGameStats,
-	/// DoubleCoinManager, SpeedManager, ToolParticleActiveManager (adds effects 4 to 6), Enlarge,
-	/// ElfPositionFix; Start sent once.
-	/// </summary>
-	public static Player Runner()
-	{
-		GameObject root = new GameObject("Runner");
-		GameObject go = Host.Child(root, "Player");
-		Host.Child(go, "PlayerNoumenon").AddComponent<Collider>();
-		Host.Child(go, "Shadow");
-		Host.Child(go, "Fx");
-		Host.Child(go, "Model");
-		Player p = go.AddComponent<Player>();
-		go.AddComponent<InGameStats>();
-		go.AddComponent<DoubleCoinManager>();
-		go.AddComponent<SpeedManager>();
-		go.AddComponent<ToolParticleActiveManager>();
-		go.AddComponent<Enlarge>();
-		go.AddComponent<ElfPositionFix>();
-		System.Func<AudioSource> s = () => root.AddComponent<AudioSource>();
-		p.kaLuLuAccelerator = s();
-		p.saiXiaoXiAccelerator = s();
-		p.aTieDaAccelerator = s();
-		p.dieRushLoopAudio = s();
-		p.kaLuLuEatCommonTool = s();
-		p.saiXiaoXiEatCommonTool = s();
-		p.aTieDaEatCommonTool = s();
-		go.SendMessage("Start");
-		return p;
-	}
-
 	static Player p;
 	static Ear ear;
 
 	static void Fresh()
 	{
 		Host.Fresh();
-		p = Runner();
+		p = Program.BuildRunner();
 		ear = new GameObject("Ear").AddComponent<Ear>();
 	}
 
