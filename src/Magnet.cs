@@ -3,7 +3,7 @@ using UnityEngine;
 public class Magnet : MonoBehaviour
 {
 	/// <summary>
-	/// No magnet pull runs in this build, so a reused coin has nothing to clear.
+	/// Called on a coin taken back from the pool; it has no pull state to clear.
 	/// </summary>
 	public void Reset()
 	{

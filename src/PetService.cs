@@ -24,15 +24,6 @@ public class PetService : IPetService
 		return pet;
 	}
 
-	public IList<Pet> GetAllPets ()
-	{
-		List<Pet> allPets = new List<Pet> ();
-		foreach (string petId in pets.Keys) {
-			allPets.Add (GetPet (int.Parse (petId)));
-		}
-		return allPets;
-	}
-
 	/// <summary>
 	/// Draws a pet by the data's coin chances (diamond chances for high quality) and grants it as
 	/// a "p" reward does.
@@ -110,6 +101,7 @@ public class PetService : IPetService
 		return JsonMapper.ToObject<string[]> (pets [id.ToString ()] ["skills"].ToJson ());
 	}
 
+	public IList<Pet> GetAllPets () { throw new System.NotImplementedException (); }
 	public void SetDefaultPet (int petId) { throw new System.NotImplementedException (); }
 	public Pet GetDefaultPet () { throw new System.NotImplementedException (); }
 	public bool CanGoToNextLevel (int petId) { throw new System.NotImplementedException (); }

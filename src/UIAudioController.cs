@@ -13,26 +13,27 @@ public class UIAudioController : MonoBehaviour {
 	public AudioSource aTieDaUpgrade;
 
 	/// <summary>
-	/// The scene's controller, or else a holder kept across loads, with a source for each sound.
+	/// The scene's controller, with the sources the scene sets on it, or else a holder kept across
+	/// loads, with a source of its own for each sound.
 	/// </summary>
 	public static UIAudioController sharedUIAudio() {
 		if(!_sharedAudio){
 			GameObject obj = new GameObject("Default UIAudioController");
 			DontDestroyOnLoad(obj);
 			_sharedAudio = obj.AddComponent<UIAudioController>();
+			_sharedAudio.jiesuo = obj.AddComponent<AudioSource>();
+			_sharedAudio.kaLuLuMaxLevel = obj.AddComponent<AudioSource>();
+			_sharedAudio.saiXiaoXiMaxLevel = obj.AddComponent<AudioSource>();
+			_sharedAudio.aTieDaMaxLevel = obj.AddComponent<AudioSource>();
+			_sharedAudio.KaLuLuUpgrade = obj.AddComponent<AudioSource>();
+			_sharedAudio.saiXiaoXiUpgrade = obj.AddComponent<AudioSource>();
+			_sharedAudio.aTieDaUpgrade = obj.AddComponent<AudioSource>();
 		}
 		return _sharedAudio;
 	}
 
 	void Awake () {
 		_sharedAudio = this;
-		jiesuo = gameObject.AddComponent<AudioSource>();
-		kaLuLuMaxLevel = gameObject.AddComponent<AudioSource>();
-		saiXiaoXiMaxLevel = gameObject.AddComponent<AudioSource>();
-		aTieDaMaxLevel = gameObject.AddComponent<AudioSource>();
-		KaLuLuUpgrade = gameObject.AddComponent<AudioSource>();
-		saiXiaoXiUpgrade = gameObject.AddComponent<AudioSource>();
-		aTieDaUpgrade = gameObject.AddComponent<AudioSource>();
 	}
 
 	public void StopOtherAudio () {

@@ -9,7 +9,7 @@ public class choukatest : MonoBehaviour {
 		{
 			temp[i] = 0;
 		}
-		// Tallies 10000 draws by id, pets 100 to 104 at 0 to 4.
+		// Tallies 10000 draws by pet id, 100 to 104 at 0 to 4.
 		for(int i=0;i<10000;i++)
 		{
 			int petIndex = ( ServiceFactory.SharedFactory.GetPetDataService().BuyPetSet(false) ).id;
@@ -17,7 +17,7 @@ public class choukatest : MonoBehaviour {
 		}
 		for(int i=0;i<temp.Length;i++)
 		{
-			Debug.Log("characterId="+i.ToString()+"Time is "+temp[i]);
+			Debug.Log("characterId="+(i+100).ToString()+"Time is "+temp[i]);
 		}
 	}
 	

@@ -17,6 +17,7 @@ public static class Host
 		Time.deltaTime = 0f;
 		Time.timeScale = 1f;
 		Input.mouseButtonDown = false;
+		Billing.AndroidSide.answer = "fail";
 	}
 
 	public static string Log(Action action)

@@ -68,7 +68,8 @@ public class MenuTests
 	/// <summary>1 or 0 for each object at paths, active or not.</summary>
 	static string On(GameObject g, string paths) => string.Concat(paths.Split(' ').Select(p => N(g, p).activeSelf ? "1" : "0"));
 
-	static void Paid(string answer = "success") => UnicomPaySdk.SharedCMCCSDK.CallBackMessgae(answer);
+	/// <summary>The billing stand-in's answer to the requests that follow.</summary>
+	static void Answer(string answer) => Billing.AndroidSide.answer = answer;
 
 	/// <summary>A fresh scene, its pop, coin-pack dialog (tip 0/1/4), unlock panel and ear.</summary>
 	static void Scene()
@@ -341,30 +342,31 @@ public class MenuTests
 		A.False(pets.GetPetOwnedStatus(103) || pets.GetPetOwnedStatus(104));
 	}
 
-	/// <summary>Each paid answer comes to a try that waits on the coin-pack dialog.</summary>
 	[Fact]
 	public void PetPaidAnswersGrant()
 	{
 		Scene();
 		UIPetPanelRefresh panel = PetPanel();
 		IPetService pets = F.GetPetDataService();
+		Answer("cancel");
 		panel.RefreshData(104);
 		Unlock(panel).UnlockPet();
+		A.Equal("支付取消 False", pop.text + " " + pets.GetPetOwnedStatus(104));
+		Answer("success");
+		foreach (int id in new[] { 104, 101, 100 })
+		{
+			panel.RefreshData(id);
+			Unlock(panel).UnlockPet();
+			A.True(pets.GetPetOwnedStatus(id));
+		}
+		// A coin pet with too few coins: the pack bought from the dialog, then the price spent.
 		panel.RefreshData(103);
 		Unlock(panel).UnlockPet();
-		Paid();
-		A.True(pets.GetPetOwnedStatus(103) && Coins == 0);
-		panel.RefreshData(102);
-		Unlock(panel).UnlockPet();
+		A.False(pets.GetPetOwnedStatus(103));
 		dialog.EnsureClicle();
-		Unlock(panel).UnlockPet();
-		Paid();
-		A.True(pets.GetPetOwnedStatus(102));
-		A.Equal("19000 103", Coins + " " + pets.GetUsedPet().id);
-		F.GetUserInfoService().AddCoinCount(-19000);
-		Unlock(panel).UnlockPet();
-		UCSDK.SharedUCSDK.Cancel("");
-		A.Equal("支付取消", pop.text);
+		A.True(pets.GetPetOwnedStatus(103));
+		A.Equal("19000 104", Coins + " " + pets.GetUsedPet().id);
+		A.Equal("C:UNLOCKZR S:UNLOCKZR S:UNLOCKKS S:UNLODKLY S:SEERDOU25000 ", ear.log);
 	}
 
 	[Fact]
@@ -463,67 +465,77 @@ public class MenuTests
 		A.Equal("0 2 1 Timer Return ", On(r, "0.0.0.0") + " " + u.transform.childCount + " " + Time.timeScale + " " + ear.log);
 	}
 
-	/// <summary>
-	/// Billing leaves each request unpaid at once; the paid answer comes to UnlockPlayerClick for
-	/// 102, which waits with no request of its own.
-	/// </summary>
-	static void PaidAnswer(UnlockPlayer u, string answer = "success")
-	{
-		int id = u.charcterId;
-		u.charcterId = 102;
-		u.UnlockPlayerClick();
-		u.charcterId = id;
-		Paid(answer);
-	}
-
 	[Fact]
-	public void UnlockPlayerPaidAnswers()
+	public void UnlockPlayerPaidUnlocksAndTopLevels()
 	{
 		Scene();
 		GameObject r;
 		UnlockPlayer u = Unlocker(out r);
 		UIAudioController audio = UIAudioController.sharedUIAudio();
 		audio.StopOtherAudio();
+		Answer("cancel");
+		u.charcterId = 104;
+		u.UnlockPlayerClick();
+		A.Equal("取消了支付 0", pop.text + " " + Cards.GetCard(3).level);
+		Answer("success");
 		Cards.SetSelecTedDeafultCardID(3);
 		u.UnlockPlayerSuccesess();
-		PaidAnswer(u);
 		A.Equal("1 3 ATieDa Lv.1", Cards.GetCard(3).level + " " + Lead + " " + Tx(r, "1 2"));
 		A.True(audio.jiesuo.isPlaying && !lockPanel.activeSelf);
 		// Relay mode: the unlocked member leads and the run goes on.
 		F.GetGameModeService().SetCurrentGameMode(2);
 		Cards.SetSelecTedDeafultCardID(2);
-		u.UnlockPlayerSuccesess();
 		ear.log = "";
 		u.memberSwitcher.characterId = 103;
-		PaidAnswer(u);
+		u.UnlockPlayerSuccesess();
 		A.Equal("1 2 1 S:UNLOCKKLL Return 00", Cards.GetCard(2).level + " " + Lead + " " + Time.timeScale + " " + ear.log + On(r, "0.0.0.0 0.0.0.0.10"));
 		// Relay mode, top level: character charcterId one level up, the switcher's member leads.
 		Cards.SetSelecTedDeafultCardID(3);
-		u.UpgradeMaxLevel();
-		u.charcterId = 104;
 		u.memberSwitcher.characterId = 104;
-		PaidAnswer(u);
+		u.UpgradeMaxLevel();
 		A.Equal("2 2 3", Cards.GetCard(3).level + " " + u.transform.childCount + " " + Lead);
 		A.True(audio.aTieDaMaxLevel.isPlaying);
-		// Menu mode: top level; a paid level; a coin pack credited and spent on the level.
+		// Menu mode: each character's top level at once.
 		F.GetGameModeService().SetCurrentGameMode(1);
-		u.UpgradeMaxLevel();
-		PaidAnswer(u);
-		A.Equal("ATieDa Lv.5", Tx(r, "1 2"));
-		Cards.SetSelecTedDeafultCardID(1);
-		Cards.PlayerUpgradeLevel(102);
-		Cards.PlayerUpgradeLevel(102);
-		u.UpgradePlay();
-		PaidAnswer(u);
-		A.Equal(4, Cards.GetCard(1).level);
-		A.True(audio.saiXiaoXiMaxLevel.isPlaying && !audio.aTieDaMaxLevel.isPlaying && !audio.jiesuo.isPlaying);
-		Cards.SetSelecTedDeafultCardID(2);
+		ear.log = "";
+		foreach (int id in new[] { 1, 2, 3 })
+		{
+			Cards.SetSelecTedDeafultCardID(id);
+			u.UpgradeMaxLevel();
+		}
+		A.Equal("5 5 5 ATieDa Lv.5", string.Join(" ", Cards.GetAllCards().Select(c => c.level)) + " " + Tx(r, "1 2"));
+		A.Equal("S:UPGRADEMAXSXX S:UPGRADEMAXKLL S:UPGRADEMAXATD ", ear.log);
+	}
+
+	[Fact]
+	public void UnlockPlayerPaidLevels()
+	{
+		Scene();
+		GameObject r;
+		UnlockPlayer u = Unlocker(out r);
+		UIAudioController audio = UIAudioController.sharedUIAudio();
+		Answer("success");
+		// A coin level with too few coins: the pack bought from the dialog, then the cost spent.
 		u.UpgradePlay();
 		dialog.EnsureClicle();
-		PaidAnswer(u);
-		A.Equal("2 2000", Cards.GetCard(2).level + " " + Coins);
-		PaidAnswer(u, "cancel");
-		A.Equal("取消了支付", pop.text);
+		A.Equal("2 2000", Cards.GetCard(1).level + " " + Coins);
+		// Each character's paid levels 4 and 5.
+		string levels = "";
+		foreach (int id in new[] { 1, 2, 3 })
+		{
+			Cards.SetSelecTedDeafultCardID(id);
+			while (Cards.GetCard(id).level < 3)
+			{
+				Cards.PlayerUpgradeLevel(id + 101);
+			}
+			u.UpgradePlay();
+			levels += Cards.GetCard(id).level;
+			u.UpgradePlay();
+			levels += Cards.GetCard(id).level + " ";
+		}
+		A.Equal("45 45 45 ATieDa Lv.5 2000", levels + Tx(r, "1 2") + " " + Coins);
+		A.True(audio.aTieDaMaxLevel.isPlaying && !audio.saiXiaoXiMaxLevel.isPlaying);
+		A.Equal("S:SEERDOU4000 Guide S:UPGRADE4 S:UPGRADE5SXX S:UPGRADE4 S:UPGRADE5KLL S:UPGRADE4 S:UPGRADE5ATD ", ear.log);
 	}
 
 	[Fact]
@@ -535,21 +547,19 @@ public class MenuTests
 		Scene();
 		A.Same(uc, UCSDK.SharedUCSDK);
 		A.Same(cm, UnicomPaySdk.SharedCMCCSDK);
-		uc.Pay("1", "6", "pet");
-		uc.Success("");
-		uc.Cancel("");
-		foreach (string answer in "success fail cancel other".Split(' '))
+		foreach (string answer in "fail success cancel".Split(' '))
 		{
-			cm.CallBackMessgae(answer);
+			Answer(answer);
+			uc.Pay("1", "6", "pet");
 		}
-		A.Equal("f s c s f c f ", ear.server);
+		cm.CallBackMessgae("other");
+		A.Equal("f s c f ", ear.server);
 		ear.log = "";
+		Answer("fail");
 		foreach (string code in "001 005 018 020".Split(' '))
 		{
 			SeerPayServer.SharedPaySDK.PayItem(code);
 		}
-		Paid();
-		Paid("cancel");
 		foreach (int need in new[] { 4000, 4001, 25001, 70000 })
 		{
 			SeerPayServer.SharedPaySDK.PaySeerDouIsNotEnough(need, "000", false);
@@ -557,7 +567,7 @@ public class MenuTests
 		}
 		SeerPayServer.SharedPaySDK.PaySeerDouIsNotEnough(1, "000", false);
 		dialog.CancleClicle();
-		A.Equal("F:SEERDOU4000 F:UNLOCKATD F:UNLOCKZR F:UNLODKLY S:UNLODKLY C:UNLODKLY F:SEERDOU4000 F:SEERDOU25000 F:SEERDOU60000 F:SEERDOU60000 ", ear.log);
+		A.Equal("F:SEERDOU4000 F:UNLOCKATD F:UNLOCKZR F:UNLODKLY F:SEERDOU4000 F:SEERDOU25000 F:SEERDOU60000 F:SEERDOU60000 ", ear.log);
 	}
 
 	[Fact]

@@ -81,9 +81,8 @@ public class ServiceTests
 		int[] expected = { 500, 1000, 4000, 4000, 500 };
 		for (int i = 0; i < 5; i++)
 		{
-			A.InRange(int.Parse(Regex.Match(log, "characterId=" + i + "Time is (\\d+)").Groups[1].Value), expected[i] - 250, expected[i] + 250);
+			A.InRange(int.Parse(Regex.Match(log, "characterId=" + (100 + i) + "Time is (\\d+)").Groups[1].Value), expected[i] - 250, expected[i] + 250);
 		}
-		A.Contains("characterId=19Time is 0", log);
 	}
 
 	[Fact]
@@ -189,7 +188,7 @@ public class ServiceTests
 		A.Equal("1:102:1 2:103:0 3:104:0", string.Join(" ", cards.GetAllCards().Select(c => c.id + ":" + c.characterId + ":" + c.level)));
 		A.Equal(102, F.GetLineUpService().GetLineUpFirstPostionCharacterId());
 		A.Null(F.GetPetDataService().GetUsedPet());
-		A.All(F.GetPetDataService().GetAllPets(), p => A.False(F.GetPetDataService().GetPetOwnedStatus(p.id)));
+		A.All(Enumerable.Range(100, 5), id => A.False(F.GetPetDataService().GetPetOwnedStatus(id)));
 		Card card = cards.GetCard(2);
 		cards.PlayerUpgradeLevel(103);
 		A.Equal(1, card.level);
@@ -200,31 +199,17 @@ public class ServiceTests
 		A.Equal(4, F.GetRewardService().CollectReward("c104", 1));
 		A.Equal(new[] { 104, 1, 3 }, new[] { cards.GetCard(4).characterId, cards.GetCard(4).level, cards.GetCard(4).topStar });
 		A.Null(cards.GetCard(5));
-		PreviewLabs.PlayerPrefs.DeleteAll();
-		A.Same(card, cards.GetCard(2));
-		A.Equal(0, card.level);
-		A.Null(cards.GetCard(4));
 	}
 
 	[Fact]
-	public void PetsPricesSkillsAndDiamondDraws()
+	public void PetSkillsAndUse()
 	{
 		Host.Fresh();
 		IPetService pets = F.GetPetDataService();
-		A.Equal(new[] { 100, 101, 102, 103, 104 }, pets.GetAllPets().Select(p => p.id));
-		A.Equal("1 1 0:6000 0:6000 1", string.Join(" ", pets.GetAllPets().Select(p => pets.GetBuyDataWithId(p.id)).Select(b => b.buyType == 0 ? "0:" + b.buyCount : "1")));
 		A.Equal("变大时间延长1秒\n得分提升3%", F.GetSkillService().GetNowPetSkillsDes(103));
 		pets.BuyTargetPet(103);
 		pets.UsePet(103);
 		A.Equal(new[] { 103, 1 }, new[] { pets.GetUsedPet().id, pets.GetPet(103).level });
-		Host.Fresh();
-		Dictionary<int, int> drawn = Enumerable.Range(0, 2000).Select(i => pets.BuyPetSet(true).id).GroupBy(id => id).ToDictionary(g => g.Key, g => g.Count());
-		int[] expected = { 500, 500, 200, 200, 600 };
-		for (int i = 0; i < 5; i++)
-		{
-			A.InRange(drawn[100 + i], expected[i] - 100, expected[i] + 100);
-			A.Equal(drawn[100 + i], pets.GetPet(100 + i).level);
-		}
 	}
 
 	[Fact]

@@ -1,7 +1,6 @@
 // Stand-in for the HOTween tween library's Tweener: one tween of a target; with no frames to play
 // it over, it sets the end values at once.
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace Holoville.HOTween
 {
@@ -21,15 +20,7 @@ namespace Holoville.HOTween
 		{
 			foreach (KeyValuePair<string, object> prop in parms.props)
 			{
-				PropertyInfo property = target.GetType().GetProperty(prop.Key);
-				if (property != null)
-				{
-					property.SetValue(target, prop.Value);
-				}
-				else
-				{
-					target.GetType().GetField(prop.Key).SetValue(target, prop.Value);
-				}
+				target.GetType().GetField(prop.Key).SetValue(target, prop.Value);
 			}
 		}
 	}

@@ -1,6 +1,6 @@
-// Stand-in for the PreviewLabs file-backed PlayerPrefs script: values kept in memory, read from one
-// file on first use and written back by Flush, by a set that saves at once, and by DeleteAll.
-// File lines: key, type (i, f, s, b) and value, tab-separated, with \ tab and line breaks escaped.
+// Stand-in for the PreviewLabs file-backed PlayerPrefs script: int values kept in memory, read from
+// one file on first use and written back by Flush, by a set that saves at once, and by DeleteAll.
+// File lines: key and value, tab-separated.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,9 +13,9 @@ namespace PreviewLabs
 	{
 		private static readonly string filePath = Path.Combine(AppContext.BaseDirectory, "data", "playerprefs.txt");
 
-		private static Dictionary<string, object> table;
+		private static Dictionary<string, int> table;
 
-		private static Dictionary<string, object> Table
+		private static Dictionary<string, int> Table
 		{
 			get
 			{
@@ -50,7 +50,8 @@ namespace PreviewLabs
 
 		public static int GetInt(string key, int defaultValue)
 		{
-			return (int)Get(key, defaultValue);
+			int value;
+			return Table.TryGetValue(key, out value) ? value : defaultValue;
 		}
 
 		public static void SetInt(string key, int value)
@@ -60,106 +61,6 @@ namespace PreviewLabs
 
 		public static void SetInt(string key, int value, bool saveNow)
 		{
-			Set(key, value, saveNow);
-		}
-
-		public static float GetFloat(string key)
-		{
-			return GetFloat(key, 0f);
-		}
-
-		public static float GetFloat(string key, float defaultValue)
-		{
-			return (float)Get(key, defaultValue);
-		}
-
-		public static void SetFloat(string key, float value)
-		{
-			SetFloat(key, value, false);
-		}
-
-		public static void SetFloat(string key, float value, bool saveNow)
-		{
-			Set(key, value, saveNow);
-		}
-
-		public static string GetString(string key)
-		{
-			return GetString(key, "");
-		}
-
-		public static string GetString(string key, string defaultValue)
-		{
-			return (string)Get(key, defaultValue);
-		}
-
-		public static void SetString(string key, string value)
-		{
-			SetString(key, value, false);
-		}
-
-		public static void SetString(string key, string value, bool saveNow)
-		{
-			Set(key, value, saveNow);
-		}
-
-		public static bool GetBool(string key)
-		{
-			return GetBool(key, false);
-		}
-
-		public static bool GetBool(string key, bool defaultValue)
-		{
-			return (bool)Get(key, defaultValue);
-		}
-
-		public static void SetBool(string key, bool value)
-		{
-			SetBool(key, value, false);
-		}
-
-		public static void SetBool(string key, bool value, bool saveNow)
-		{
-			Set(key, value, saveNow);
-		}
-
-		public static void Flush()
-		{
-			StringBuilder text = new StringBuilder();
-			foreach (KeyValuePair<string, object> pair in Table)
-			{
-				text.Append(Escape(pair.Key)).Append('\t');
-				object value = pair.Value;
-				if (value is int)
-				{
-					text.Append("i\t").Append(((int)value).ToString(CultureInfo.InvariantCulture));
-				}
-				else if (value is float)
-				{
-					text.Append("f\t").Append(((float)value).ToString("R", CultureInfo.InvariantCulture));
-				}
-				else if (value is bool)
-				{
-					text.Append("b\t").Append((bool)value ? "1" : "0");
-				}
-				else
-				{
-					text.Append("s\t").Append(Escape((string)value));
-				}
-				text.Append('\n');
-			}
-			Directory.CreateDirectory(Path.GetDirectoryName(filePath));
-			File.WriteAllText(filePath, text.ToString());
-		}
-
-		private static object Get(string key, object defaultValue)
-		{
-			object value;
-			return Table.TryGetValue(key, out value) ? value : defaultValue;
-		}
-
-		private static void Set(string key, object value, bool saveNow)
-		{
 			Table[key] = value;
 			if (saveNow)
 			{
@@ -167,9 +68,20 @@ namespace PreviewLabs
 			}
 		}
 
-		private static Dictionary<string, object> Load()
+		public static void Flush()
 		{
-			Dictionary<string, object> loaded = new Dictionary<string, object>();
+			StringBuilder text = new StringBuilder();
+			foreach (KeyValuePair<string, int> pair in Table)
+			{
+				text.Append(pair.Key).Append('\t').Append(pair.Value.ToString(CultureInfo.InvariantCulture)).Append('\n');
+			}
+			Directory.CreateDirectory(Path.GetDirectoryName(filePath));
+			File.WriteAllText(filePath, text.ToString());
+		}
+
+		private static Dictionary<string, int> Load()
+		{
+			Dictionary<string, int> loaded = new Dictionary<string, int>();
 			if (!File.Exists(filePath))
 			{
 				return loaded;
@@ -181,47 +93,9 @@ namespace PreviewLabs
 					continue;
 				}
 				string[] parts = line.Split('\t');
-				string key = Unescape(parts[0]);
-				switch (parts[1])
-				{
-					case "i":
-						loaded[key] = int.Parse(parts[2], CultureInfo.InvariantCulture);
-						break;
-					case "f":
-						loaded[key] = float.Parse(parts[2], CultureInfo.InvariantCulture);
-						break;
-					case "b":
-						loaded[key] = parts[2] == "1";
-						break;
-					default:
-						loaded[key] = Unescape(parts[2]);
-						break;
-				}
+				loaded[parts[0]] = int.Parse(parts[1], CultureInfo.InvariantCulture);
 			}
 			return loaded;
-		}
-
-		private static string Escape(string s)
-		{
-			return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r");
-		}
-
-		private static string Unescape(string s)
-		{
-			StringBuilder result = new StringBuilder();
-			for (int i = 0; i < s.Length; i++)
-			{
-				if (s[i] == '\\' && i + 1 < s.Length)
-				{
-					i++;
-					result.Append(s[i] == 't' ? '\t' : s[i] == 'n' ? '\n' : s[i] == 'r' ? '\r' : s[i]);
-				}
-				else
-				{
-					result.Append(s[i]);
-				}
-			}
-			return result.ToString();
 		}
 	}
 }

@@ -26,16 +26,6 @@ namespace UnityEngine
 			return owner.GetComponent<T>();
 		}
 
-		public T GetComponentInParent<T>()
-		{
-			return owner.GetComponentInParent<T>();
-		}
-
-		public T GetComponentInChildren<T>()
-		{
-			return owner.GetComponentInChildren<T>();
-		}
-
 		public void SendMessage(string methodName)
 		{
 			owner.SendMessage(methodName);
@@ -44,11 +34,6 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value)
 		{
 			owner.SendMessage(methodName, value);
-		}
-
-		internal Component CopyFor()
-		{
-			return (Component)MemberwiseClone();
 		}
 
 		internal override void OnDestroy()

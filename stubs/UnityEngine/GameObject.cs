@@ -20,10 +20,6 @@ namespace UnityEngine
 
 		public int layer;
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name) : this(name, true)
 		{
 		}
@@ -41,11 +37,6 @@ namespace UnityEngine
 		public Transform transform
 		{
 			get { return (Transform)components[0]; }
-		}
-
-		public GameObject gameObject
-		{
-			get { return this; }
 		}
 
 		public bool activeSelf
@@ -100,16 +91,6 @@ namespace UnityEngine
 				}
 			}
 			return default(T);
-		}
-
-		public T GetComponentInChildren<T>()
-		{
-			T found = GetComponent<T>();
-			for (int i = 0; found == null && i < transform.childCount; i++)
-			{
-				found = transform.GetChild(i).gameObject.GetComponentInChildren<T>();
-			}
-			return found;
 		}
 
 		public static GameObject Find(string name)
@@ -178,34 +159,12 @@ namespace UnityEngine
 
 		internal override Object Copy()
 		{
-			GameObject copy = CopyTree();
-			copy.name = name + "(Clone)";
-			return copy;
-		}
-
-		private GameObject CopyTree()
-		{
-			GameObject copy = new GameObject(name);
+			GameObject copy = new GameObject(name + "(Clone)");
 			copy.active = active;
 			copy.layer = layer;
 			copy.transform.localPosition = transform.localPosition;
 			copy.transform.localRotation = transform.localRotation;
 			copy.transform.localScale = transform.localScale;
-			for (int i = 0; i < transform.childCount; i++)
-			{
-				transform.GetChild(i).gameObject.CopyTree().transform.parent = copy.transform;
-			}
-			foreach (Component component in components)
-			{
-				if (!(component is Transform))
-				{
-					copy.Attach(component.CopyFor());
-				}
-			}
-			foreach (Component component in copy.components.ToArray())
-			{
-				Call(component, "Awake", null, false);
-			}
 			return copy;
 		}
 

@@ -16,10 +16,6 @@ namespace UnityEngine
 		{
 			while (routine.MoveNext())
 			{
-				if (routine.Current is IEnumerator)
-				{
-					Run((IEnumerator)routine.Current);
-				}
 			}
 		}
 

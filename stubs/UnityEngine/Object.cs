@@ -21,11 +21,6 @@ namespace UnityEngine
 			return original.Copy();
 		}
 
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			return (T)original.Copy();
-		}
-
 		internal virtual Object Copy()
 		{
 			throw new NotSupportedException("cannot copy " + GetType().Name);

@@ -32,10 +32,5 @@ namespace UnityEngine
 		{
 			return (angle % 360f + 360f) % 360f;
 		}
-
-		public override string ToString()
-		{
-			return angles.ToString();
-		}
 	}
 }

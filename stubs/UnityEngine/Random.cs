@@ -6,11 +6,6 @@ namespace UnityEngine
 	{
 		private static System.Random generator = new System.Random();
 
-		public static float value
-		{
-			get { return (float)generator.NextDouble(); }
-		}
-
 		public static int Range(int min, int max)
 		{
 			if (min <= max)
@@ -18,11 +13,6 @@ namespace UnityEngine
 				return min == max ? min : generator.Next(min, max);
 			}
 			return (int)(min - (long)(generator.NextDouble() * ((long)min - max)));
-		}
-
-		public static float Range(float min, float max)
-		{
-			return min + value * (max - min);
 		}
 	}
 }

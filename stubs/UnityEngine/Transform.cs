@@ -64,12 +64,6 @@ namespace UnityEngine
 			set { localEulerAngles = parentTransform == null ? value : value - parentTransform.eulerAngles; }
 		}
 
-		public Quaternion rotation
-		{
-			get { return Quaternion.Euler(eulerAngles); }
-			set { eulerAngles = value.eulerAngles; }
-		}
-
 		public Vector3 up
 		{
 			get { return Vector3.up; }

@@ -4,11 +4,8 @@ namespace UnityEngine
 {
 	public class WaitForSeconds
 	{
-		public float seconds;
-
 		public WaitForSeconds(float seconds)
 		{
-			this.seconds = seconds;
 		}
 	}
 }
