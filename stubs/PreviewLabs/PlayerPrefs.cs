@@ -68,7 +68,7 @@ namespace PreviewLabs
 			}
 		}
 
-		public static void Flush()
+		private static void Flush()
 		{
 			StringBuilder text = new StringBuilder();
 			foreach (KeyValuePair<string, int> pair in Table)
