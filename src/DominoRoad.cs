@@ -65,6 +65,7 @@ public class DominoRoad : MonoBehaviour
 		for (int i = 0; i < road.transform.childCount; i++)
 		{
 			road.transform.GetChild(i).localPosition = Vector3.zero;
+			mats[i].SetFloat("_Alpha", 0f);
 		}
 	}
 

@@ -103,7 +103,8 @@ public class UIPetPanelRefresh : MonoBehaviour
 		//刷新宠物和所有权状态
 		bool ownPet = ServiceFactory.SharedFactory.GetPetDataService().GetPetOwnedStatus(nowSelectedPetId);
 		// The buttons switch to the equipped state before this ownership check runs.
-		if(ownPet&&ServiceFactory.SharedFactory.GetPetDataService().GetUsedPet().id!=nowSelectedPetId)
+		Pet usedPet = ServiceFactory.SharedFactory.GetPetDataService().GetUsedPet();
+		if(ownPet&&(usedPet==null||usedPet.id!=nowSelectedPetId))
 		{
 			ServiceFactory.SharedFactory.GetPetDataService().UsePet(nowSelectedPetId);
 		}

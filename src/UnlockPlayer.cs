@@ -168,11 +168,11 @@ public class UnlockPlayer : MonoBehaviour
                 }
                 else if (payCard.characterId == 102)
                 {
-                    FlurryAgent.logEvent("PAY_FOR_UPGRADE4_ATIEDA");
+                    FlurryAgent.logEvent("PAY_FOR_UPGRADE4_SAIXIAOXI");
                 }
                 else if (payCard.characterId == 104)
                 {
-                    FlurryAgent.logEvent("PAY_FOR_UPGRADE4_SAIXIAOXI");
+                    FlurryAgent.logEvent("PAY_FOR_UPGRADE4_ATIEDA");
                 }
             }
             else
@@ -184,11 +184,11 @@ public class UnlockPlayer : MonoBehaviour
                 }
                 else if (payCard.characterId == 102)
                 {
-                    FlurryAgent.logEvent("PAY_FOR_UPGRADE5_ATIEDA");
+                    FlurryAgent.logEvent("PAY_FOR_UPGRADE5_SAIXIAOXI");
                 }
                 else if (payCard.characterId == 104)
                 {
-                    FlurryAgent.logEvent("PAY_FOR_UPGRADE5_SAIXIAOXI");
+                    FlurryAgent.logEvent("PAY_FOR_UPGRADE5_ATIEDA");
                 }
             }
 
@@ -221,13 +221,13 @@ public class UnlockPlayer : MonoBehaviour
             }
             else if (payCard.characterId == 102)
             {
-                FlurryAgent.logEvent("PAY_MAXLEVEL_ATIEDA");
+                FlurryAgent.logEvent("PAY_MAXLEVEL_SAIXIAOXI");
                 UIAudioController.sharedUIAudio().StopOtherAudio();
                 UIAudioController.sharedUIAudio().saiXiaoXiMaxLevel.Play();
             }
             else if (payCard.characterId == 104)
             {
-                FlurryAgent.logEvent("PAY_MAXLEVEL_SAIXIAOXI");
+                FlurryAgent.logEvent("PAY_MAXLEVEL_ATIEDA");
                 UIAudioController.sharedUIAudio().StopOtherAudio();
                 UIAudioController.sharedUIAudio().aTieDaMaxLevel.Play();
             }
@@ -348,7 +348,7 @@ public class UnlockPlayer : MonoBehaviour
         {
             payCard = card;
             Debug.LogError("    "+ ServiceFactory.SharedFactory.GetUserInfoService().GetCoinCount() + "      " + info.levelInfoList[card.level].levelCost);
-            if (ServiceFactory.SharedFactory.GetUserInfoService().GetCoinCount() > info.levelInfoList[card.level].levelCost)
+            if (ServiceFactory.SharedFactory.GetUserInfoService().GetCoinCount() >= info.levelInfoList[card.level].levelCost)
             {
 
                 GoToUpGrade(card);
@@ -409,22 +409,16 @@ public class UnlockPlayer : MonoBehaviour
         {
             data2.Add("kallulu", (card.level + 1).ToString());
             FlurryAgent.logEvent("UPGRADE_KALULU_TO_XX_LEVEL", data2);
-            UIAudioController.sharedUIAudio().StopOtherAudio();
-            UIAudioController.sharedUIAudio().kaLuLuMaxLevel.Play();
         }
         else if (card.characterId == 102)
         {
             data2.Add("saixiaoxi", (card.level + 1).ToString());
             FlurryAgent.logEvent("UPGRADE_SAIXIAOXI_TO_XX_LEVEL", data2);
-            UIAudioController.sharedUIAudio().StopOtherAudio();
-            UIAudioController.sharedUIAudio().saiXiaoXiMaxLevel.Play();
         }
         else if (card.characterId == 104)
         {
             data2.Add("atieda", (card.level + 1).ToString());
             FlurryAgent.logEvent("UPGRADE_ATIEDA_TO_XX_LEVEL", data2);
-            UIAudioController.sharedUIAudio().StopOtherAudio();
-            UIAudioController.sharedUIAudio().aTieDaMaxLevel.Play();
         }
 
         ServiceFactory.SharedFactory.GetCardService().PlayerUpgradeLevel(card.characterId);

@@ -14,7 +14,7 @@ public class UserService : IUserService
 			return PreviewLabs.PlayerPrefs.GetInt (USER_ID_KEY);
 		}
 
-		int userId = UnityEngine.Random.Range (0, int.MinValue);
+		int userId = UnityEngine.Random.Range (0, int.MaxValue);
 
 		PreviewLabs.PlayerPrefs.SetInt (USER_ID_KEY, userId, true);
 

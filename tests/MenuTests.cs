@@ -307,6 +307,8 @@ public class MenuTests
 		pets.BuyTargetPet(104);
 		panel.RefreshData(104);
 		string seen = On(g, B);
+		panel.EqiupmentPet();
+		A.Equal(104, pets.GetUsedPet().id);
 		pets.BuyTargetPet(102);
 		pets.UsePet(102);
 		panel.RefreshData(104);
