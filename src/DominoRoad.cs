@@ -38,7 +38,7 @@ public class DominoRoad : MonoBehaviour
 		}
 		duration += Player.dt;
 		// The animation ends after 0.3 s plus 0.15 s per tile. For example, 8 tiles take 1.5 s.
-		if (duration >= totalTime + (float)road.transform.childCount * timeOffset)
+		if (duration >= totalTime + road.transform.childCount * timeOffset)
 		{
 			duration = -1f;
 		}
@@ -46,15 +46,15 @@ public class DominoRoad : MonoBehaviour
 		{
 			// Tile i starts 0.15 * i s late. Progress is capped at 1, and tiles with negative
 			// progress are not touched.
-			float num = (duration - timeOffset * (float)i) / totalTime;
-			if (num >= 1f)
+			float progress = (duration - timeOffset * i) / totalTime;
+			if (progress >= 1f)
 			{
-				num = 1f;
+				progress = 1f;
 			}
-			if (!(num < 0f))
+			if (progress >= 0f)
 			{
-				road.transform.GetChild(i).localPosition = new Vector3(0f, targetY * num, 0f);
-				mats[i].SetFloat("_Alpha", num);
+				road.transform.GetChild(i).localPosition = new Vector3(0f, targetY * progress, 0f);
+				mats[i].SetFloat("_Alpha", progress);
 			}
 		}
 	}
