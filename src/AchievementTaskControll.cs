@@ -90,7 +90,7 @@ public class AchievementTaskControll : MonoBehaviour
 		
 		// Float division keeps partial progress; 208 is the bar's full width, so 3 of 10 gives 62
 		// px.
-		float percent = (float)ServiceFactory.SharedFactory.GetTaskService().GetTaskProgressCurrentCount(achievementTasks[index - 1].id) / (float)achievementTasks[index - 1].targetCount;
+		float percent = (float)ServiceFactory.SharedFactory.GetTaskService().GetTaskProgressCurrentCount(achievementTasks[index - 1].id) / achievementTasks[index - 1].targetCount;
 		achievementTask.transform.GetChild(0).GetChild(4).GetChild(0).GetComponent<UISprite>().width = (int)(percent * 208);
 		
 		// Button 0 means not complete, 3 complete but unclaimed, 2 claimed. The claimed check runs

@@ -78,7 +78,6 @@ public class DoubleCoinManager : MonoBehaviour
 
 	public float GetDuration()
 	{
-		float result = duration;
-		return result;
+		return duration;
 	}
 }

@@ -89,8 +89,7 @@ public class Enlarge : MonoBehaviour
 
 	public float GetDuration()
 	{
-		float result = enlargeDuration;
-		return result;
+		return enlargeDuration;
 	}
 
 	/// <summary>

@@ -28,10 +28,9 @@ public class PlayerBagWrapContent : UIWrapContent {
 	/// </summary>
 	public void UiWrapWithLong(int disindex)
 	{
-		int index = disindex;
 		// Offset the enabled panel and its clipping area
-		mPanel.transform.localPosition += new Vector3(0, itemSize * index, 0f);
-		mPanel.clipOffset += new Vector2(0f, -itemSize * index);
+		mPanel.transform.localPosition += new Vector3(0, itemSize * disindex, 0f);
+		mPanel.clipOffset += new Vector2(0f, -itemSize * disindex);
 		int wrapindexcout = 0;
 		// For example, with 5 children, a disindex of 10 gives 1 WrapContent pass and a disindex
 		// of 12 gives 2.
